@@ -54,7 +54,6 @@ namespace FractalLib.Tests
 			Assert.Equal(Color.Navy, grid.BackColor);
 		}
 
-		// Rules the jobs rest on.
 		[Fact]
 		public void CornersIgnoreClicks()
 		{
