@@ -8,12 +8,11 @@ namespace FractalLib
 {
 	public delegate void RuleChangeEvent(object Sender); 
 
-	///
-	/// 
+	/// <summary>
 	/// three x three panel that displays the next cell to be changed (based on the rule set). Allows
 	/// changes to be made. Uses the "OnColor" and "OffColor" fields to draw the cell (solved or unsolved) as solved if the 
 	/// value is "on" else as unsolved.
-	/// 
+	/// </summary>
 	public class AutomataCornerSelect : System.Windows.Forms.UserControl
 	{
 		#region Constructor(s)
@@ -24,9 +23,9 @@ namespace FractalLib
 		}
 		#endregion
 		#region Methods
-		/// 
+		/// <summary>
 		/// Clean up any resources being used.
-		/// 
+		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )
@@ -40,10 +39,10 @@ namespace FractalLib
 		}
 
 		#region Component Designer generated code
-		/// 
+		/// <summary>
 		/// Required method for Designer support - do not modify 
 		/// the contents of this method with the code editor.
-		/// 
+		/// </summary>
 		private void InitializeComponent()
 		{
 			this.Cell4 = new System.Windows.Forms.Panel();
